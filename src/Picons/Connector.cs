@@ -1,0 +1,62 @@
+namespace Picons
+{
+    using System;
+    using System.Data;
+    using MySql.Data.MySqlClient;
+
+    /// <summary>
+    /// Static holder with one shared connection and one shared DataSet for every caller.
+    /// </summary>
+    internal class Connector
+    {
+        #region フィールド
+
+        private static MySqlConnection conn;
+
+        public static DataSet ds = new DataSet();
+        #endregion
+
+        #region メソッド
+
+        public static bool Connect(String user, String password)
+        {
+            String s = String.Format("userid={0};password={1};database=picons;Host=tool.popserver.example", user, password);
+            conn = new MySqlConnection(s);
+            try
+            {
+                conn.Open();
+            }
+            catch (MySqlException e)
+            {
+                String qqqq = "接続に失敗しました\n" + e.Message;
+                Console.WriteLine(qqqq);
+                return false;
+            }
+            Console.WriteLine("接続に成功しました");
+            return true;
+        }
+
+        /// <summary>
+        /// A successful fill also closes the shared connection, so Connect has to run again before
+        /// the next read. Rows go into the table named dtName inside ds.
+        /// </summary>
+        public static bool TableReader(string select_sql, string dtName)
+        {
+            MySqlDataAdapter adapter = new MySqlDataAdapter(select_sql, conn);
+            try
+            {
+                adapter.Fill(ds, dtName);
+                conn.Close();
+            }
+            catch (MySqlException e)
+            {
+                String qqqq = "データ取得に失敗しました\n" + e.Message;
+                Console.WriteLine(qqqq);
+                return false;
+            }
+            return true;
+        }
+        #endregion
+
+    } 
+} 
