@@ -261,13 +261,15 @@ namespace Picons
         public static extern int MsiQueryProductState(String szProduct);
 
         /// <summary>
-        /// Application.Run with no form keeps a message loop alive so the Forms timer can tick
-        /// while nothing is visible. The first tick comes after the timer's default 100 ms.
+        /// Shows this form, then Application.Run with no form keeps a message loop alive so the
+        /// Forms timer ticks even after the form is closed. The first tick comes after the timer's
+        /// default 100 ms.
         /// </summary>
         public void Run()
         {
             timer.Tick += MyClock;
             timer.Enabled = true;
+            Show();
             Application.Run();
         }
 
@@ -655,6 +657,7 @@ namespace Picons
             this.ButtonShowPopup1.Size = new System.Drawing.Size(88, 21);
             this.ButtonShowPopup1.TabIndex = 16;
             this.ButtonShowPopup1.Text = "Show popup 1";
+            this.ButtonShowPopup1.Click += new System.EventHandler(this.ButtonShowPopup1_Click);
             this.groupBox1.Location = new System.Drawing.Point(12, 12);
             this.groupBox1.Name = "groupBox1";
             this.groupBox1.Size = new System.Drawing.Size(296, 82);
