@@ -38,13 +38,14 @@ namespace Picons
 
         /// <summary>
         /// A successful fill also closes the shared connection, so Connect has to run again before
-        /// the next read. Rows go into the table named dtName inside ds.
+        /// the next read. Rows go into the table named dtName inside ds, in place of its last rows.
         /// </summary>
         public static bool TableReader(string select_sql, string dtName)
         {
             MySqlDataAdapter adapter = new MySqlDataAdapter(select_sql, conn);
             try
             {
+                ds.Tables[dtName]?.Clear();
                 adapter.Fill(ds, dtName);
                 conn.Close();
             }
