@@ -1,0 +1,63 @@
+#!/bin/bash
+# Builds Picons and brings up the stand-ins it needs here (README), then either runs the tests
+# (./picons.sh test) or starts the program (./picons.sh start).
+set -euo pipefail
+cd "$(dirname "$0")"
+ROOT=$PWD
+OUT=$ROOT/src/Picons/bin/Debug/net48
+TESTS=$ROOT/tests/Picons.Tests
+
+build() {
+    dotnet build "$1" -nologo -v q
+    gcc -shared -fPIC -o "$OUT/libmsi.so" stubs/msi.c
+}
+
+stand_ins() {
+    # MariaDB: the ad server's landera_db and the pop-up server's picons, with the sample rows.
+    if ! mysqladmin ping >/dev/null 2>&1; then
+        service mariadb start
+    fi
+    cat db/landera_db.sql db/picons.sql stubs/servers.sql | mysql
+
+    # The banner host data.adserver.example.
+    if ! (exec 3<>/dev/tcp/127.0.0.1/80) 2>/dev/null; then
+        python3 -m http.server 80 --bind 127.0.0.1 --directory stubs/www >/tmp/picons-banner.log 2>&1 &
+        for _ in $(seq 50); do (exec 3<>/dev/tcp/127.0.0.1/80) 2>/dev/null && break; sleep 0.1; done
+    fi
+
+    # An X display for the forms.
+    if [ -z "${DISPLAY:-}" ]; then
+        export DISPLAY=:99
+        if [ ! -e /tmp/.X11-unix/X99 ]; then
+            Xvfb :99 -screen 0 1024x768x24 >/tmp/picons-xvfb.log 2>&1 &
+            for _ in $(seq 50); do [ -e /tmp/.X11-unix/X99 ] && break; sleep 0.1; done
+        fi
+    fi
+
+    # The tool's installer: the session key of the sample tool.
+    csharp -e 'Microsoft.Win32.Registry.CurrentUser.CreateSubKey(@"SOFTWARE\ELRIVIK.TOOL\.INSTALL").SetValue("SessionKey", "SAMPLE-SESSION-KEY");' >/dev/null
+
+    # Host names, for the program's process alone; Mono provides the .NET Framework 4 runtime.
+    # (nss_wrapper reads no comments, so the stand-in's header is left out.)
+    grep -v '^#' stubs/hosts >/tmp/picons-hosts
+    export NSS_WRAPPER_HOSTS=/tmp/picons-hosts LD_PRELOAD=libnss_wrapper.so
+    export MSI_INSTALLED_PRODUCTS="{CE2CDD62-0124-36CA-84D3-9F4DCF5C5BD9}"
+}
+
+case "${1:-}" in
+    test)
+        build "$TESTS/Picons.Tests.csproj"
+        stand_ins
+        mono "${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" \
+            "$TESTS/bin/Debug/net48/Picons.Tests.dll"
+        ;;
+    start)
+        build src/Picons/Picons.csproj
+        stand_ins
+        cd "$OUT" && exec mono Picons.exe
+        ;;
+    *)
+        echo "usage: $0 test|start" >&2
+        exit 2
+        ;;
+esac
