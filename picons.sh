@@ -48,8 +48,14 @@ case "${1:-}" in
     test)
         build "$TESTS/Picons.Tests.csproj"
         stand_ins
+        set +e
         mono "${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" \
-            "$TESTS/bin/Debug/net48/Picons.Tests.dll"
+            "$TESTS/bin/Debug/net48/Picons.Tests.dll" | tee /tmp/picons-tests.log
+        status=${PIPESTATUS[0]}
+        # xunit's summary again as a plain closing line: N passed, N failed, N skipped
+        sed -n 's/.*Total: \([0-9]*\), Errors: \([0-9]*\), Failed: \([0-9]*\), Skipped: \([0-9]*\).*/\1 \2 \3 \4/p' \
+            /tmp/picons-tests.log | awk '{ print "tests: " $1 - $3 - $4 " passed, " $2 + $3 " failed, " $4 " skipped" }'
+        exit "$status"
         ;;
     start)
         build src/Picons/Picons.csproj
