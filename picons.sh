@@ -12,6 +12,10 @@ build() {
     gcc -shared -fPIC -o "$OUT/libmsi.so" stubs/msi.c
 }
 
+x_answers() {
+    python3 -c 'import socket; socket.socket(socket.AF_UNIX).connect("/tmp/.X11-unix/X99")' 2>/dev/null
+}
+
 stand_ins() {
     # MariaDB: the ad server's landera_db and the pop-up server's picons, with the sample rows.
     if ! mysqladmin ping >/dev/null 2>&1; then
@@ -25,12 +29,13 @@ stand_ins() {
         for _ in $(seq 50); do (exec 3<>/dev/tcp/127.0.0.1/80) 2>/dev/null && break; sleep 0.1; done
     fi
 
-    # An X display for the forms.
+    # An X display for the forms. (A socket left by an earlier run may be there with no server behind it.)
     if [ -z "${DISPLAY:-}" ]; then
         export DISPLAY=:99
-        if [ ! -e /tmp/.X11-unix/X99 ]; then
+        if ! x_answers; then
             Xvfb :99 -screen 0 1024x768x24 >/tmp/picons-xvfb.log 2>&1 &
-            for _ in $(seq 50); do [ -e /tmp/.X11-unix/X99 ] && break; sleep 0.1; done
+            for _ in $(seq 100); do x_answers && break; sleep 0.1; done
+            x_answers || { cat /tmp/picons-xvfb.log >&2; exit 1; }
         fi
     fi
 
