@@ -419,8 +419,8 @@ namespace Picons
             string sql = "";
             sql += " SELECT * ";
             sql += " FROM pop_info ";
-            // The latest display_date before now, for this tool, among rows flagged for today. If
-            // none matches, MAX is NULL and no rows come back.
+            // This tool's rows flagged for today, at the latest display_date before now among them.
+            // If none matches, MAX is NULL and no rows come back.
             sql += " WHERE display_date = ( ";
             sql += "                         SELECT ";
             sql += "                                 MAX(display_date) ";
@@ -428,32 +428,35 @@ namespace Picons
             sql += "                         WHERE tools_id = ";
             sql += _tool_id + " ";
             sql += "                         AND display_date < now() ";
+            string dayFlag = "";
             switch (date)
             {
                 //曜日フラグ判定
                 case "日":
-                    sql += "                 AND disp_flg_sun = 1 ";
+                    dayFlag = "                 AND disp_flg_sun = 1 ";
                     break;
                 case "月":
-                    sql += "                 AND disp_flg_mon = 1 ";
+                    dayFlag = "                 AND disp_flg_mon = 1 ";
                     break;
                 case "火":
-                    sql += "                 AND disp_flg_tues = 1 ";
+                    dayFlag = "                 AND disp_flg_tues = 1 ";
                     break;
                 case "水":
-                    sql += "                 AND disp_flg_wed = 1 ";
+                    dayFlag = "                 AND disp_flg_wed = 1 ";
                     break;
                 case "木":
-                    sql += "                 AND disp_flg_thur = 1 ";
+                    dayFlag = "                 AND disp_flg_thur = 1 ";
                     break;
                 case "金":
-                    sql += "                 AND disp_flg_fri = 1 ";
+                    dayFlag = "                 AND disp_flg_fri = 1 ";
                     break;
                 case "土":
-                    sql += "                 AND disp_flg_sat = 1 ";
+                    dayFlag = "                 AND disp_flg_sat = 1 ";
                     break;
             }
+            sql += dayFlag;
             sql += "                      ) ";
+            sql += " AND tools_id = " + _tool_id + " " + dayFlag;
             Console.WriteLine("今日は、" + date + "曜日です。");
             Console.WriteLine("SQl:ポップアップウインドウ表示情報の取得 [" + sql + "]");
             return sql;

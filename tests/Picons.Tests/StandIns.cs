@@ -24,6 +24,14 @@ namespace Picons.Tests
         private const string InstallKey = @"SOFTWARE\ELRIVIK.TOOL\.INSTALL";
 
         /// <summary>
+        /// pop_info's column that flags a row for today's day of the week.
+        /// </summary>
+        public static string TodaysFlag
+        {
+            get { return "disp_flg_" + new[] { "sun", "mon", "tues", "wed", "thur", "fri", "sat" }[(int)DateTime.Now.DayOfWeek]; }
+        }
+
+        /// <summary>
         /// Runs statements as the database's root through the mysql client.
         /// </summary>
         public static void Sql(string statements)
