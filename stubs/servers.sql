@@ -1,5 +1,5 @@
 -- Stand-in for the two ad servers' MySQL databases (landera_db on adserver.example,
--- picons on tool.popserver.example): their users, as the code names them, and sample rows.
+-- picons on tool.popserver.example): their users, as src/Picons/App.config names them, and sample rows.
 -- Loaded after db/*.sql; loading it again puts the sample rows back as they were.
 CREATE USER IF NOT EXISTS 'landera_user'@'%' IDENTIFIED BY '<DB_PASSWORD>';
 GRANT SELECT ON landera_db.* TO 'landera_user'@'%';

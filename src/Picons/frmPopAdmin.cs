@@ -3,6 +3,7 @@ namespace Picons
     using System;
     using System.Collections;
     using System.ComponentModel;
+    using System.Configuration;
     using System.Data;
     using System.Diagnostics;
     using System.Drawing;
@@ -127,7 +128,8 @@ namespace Picons
             }
 
             var db = new mysqlDB();
-            string err = db.connector("landera_user", "<DB_PASSWORD>", "adserver.example", "landera_db");
+            string err = db.connector(ConfigurationManager.AppSettings["LanderaDbUser"],
+                                      ConfigurationManager.AppSettings["LanderaDbPassword"], "adserver.example", "landera_db");
 
             if (err == "")
             {
@@ -280,7 +282,8 @@ namespace Picons
         /// </summary>
         public void MyClock(Object sender, EventArgs e)
         {
-            if (Connector.Connect("admin", "<PICONS_DB_PASSWORD>")) // 接続
+            if (Connector.Connect(ConfigurationManager.AppSettings["PiconsDbUser"],
+                                  ConfigurationManager.AppSettings["PiconsDbPassword"])) // 接続
             {
                 if (Connector.TableReader(getSqlPiconInfo(), "dtPopInfo")) // 取得SQLを実行
                 {
