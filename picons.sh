@@ -54,7 +54,7 @@ case "${1:-}" in
         build "$TESTS/Picons.Tests.csproj"
         stand_ins
         set +e
-        mono "${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" \
+        timeout 600 mono "${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" \
             "$TESTS/bin/Debug/net48/Picons.Tests.dll" | tee /tmp/picons-tests.log
         status=${PIPESTATUS[0]}
         # xunit's summary again as a plain closing line: N passed, N failed, N skipped

@@ -20,7 +20,7 @@ namespace Picons
 
         public static bool Connect(String user, String password)
         {
-            String s = String.Format("userid={0};password={1};database=picons;Host=tool.popserver.example", user, password);
+            String s = new MySqlConnectionStringBuilder { UserID = user, Password = password, Database = "picons", Server = "tool.popserver.example" }.ConnectionString;
             conn = new MySqlConnection(s);
             try
             {

@@ -13,7 +13,7 @@ namespace _Library
     {
         ~mysqlDB()
         {
-            conn.Close();
+            conn?.Close();
         }
 
         #region フィールド
@@ -32,7 +32,7 @@ namespace _Library
         {
             string error = "";
 
-            string connectDB = String.Format("userid={0};password={1};Host={2};database={3}", user, password, host, db);
+            string connectDB = new MySqlConnectionStringBuilder { UserID = user, Password = password, Server = host, Database = db }.ConnectionString;
             conn = new MySqlConnection(connectDB);
 
             try

@@ -1,6 +1,8 @@
 namespace Picons.Tests
 {
+    using System;
     using System.Drawing;
+    using _Library;
     using Xunit;
 
     public class ToolLookupTests
@@ -36,6 +38,29 @@ namespace Picons.Tests
                 StandIns.SetSessionKey(StandIns.SampleSessionKey);
                 StandIns.Sql("DELETE FROM landera_db.dtb_advertisement WHERE file_name = 'second_banner.bmp';");
             }
+        }
+
+        [Fact]
+        public void PasswordsWithSeparatorsConnectAndAnUnconnectedWrapperIsCollected()
+        {
+            const string password = "pass;word=1";
+            try
+            {
+                StandIns.Sql("ALTER USER 'landera_user'@'%' IDENTIFIED BY '" + password + "'; " +
+                             "ALTER USER 'admin'@'%' IDENTIFIED BY '" + password + "';");
+                Assert.Equal("", new mysqlDB().connector("landera_user", password, "adserver.example", "landera_db"));
+                Assert.True(Connector.Connect("admin", password));
+            }
+            finally
+            {
+                StandIns.Sql("ALTER USER 'landera_user'@'%' IDENTIFIED BY '<DB_PASSWORD>'; " +
+                             "ALTER USER 'admin'@'%' IDENTIFIED BY '<PICONS_DB_PASSWORD>';");
+            }
+
+            // An exception in a finalizer ends the process.
+            new Action(() => new mysqlDB())();
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
         }
     }
 }
