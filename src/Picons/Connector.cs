@@ -37,8 +37,8 @@ namespace Picons
         }
 
         /// <summary>
-        /// A successful fill also closes the shared connection, so Connect has to run again before
-        /// the next read. Rows go into the table named dtName inside ds, in place of its last rows.
+        /// The fill, successful or not, closes the shared connection, so Connect has to run again
+        /// before the next read. Rows go into the table named dtName inside ds, in place of its last rows.
         /// </summary>
         public static bool TableReader(string select_sql, string dtName)
         {
@@ -53,6 +53,7 @@ namespace Picons
             {
                 String qqqq = "データ取得に失敗しました\n" + e.Message;
                 Console.WriteLine(qqqq);
+                conn.Close();
                 return false;
             }
             return true;
