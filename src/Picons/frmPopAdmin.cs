@@ -227,10 +227,12 @@ namespace Picons
                 }
 
                 var backgroundImage = new Bitmap(stream);
-                stream.Close();
 
                 // The close-button bitmap in PopDisp uses the same magenta key color.
                 taskbarNotifier1.SetBackgroundBitmap(backgroundImage, Color.FromArgb(255, 0, 255));
+                // A Bitmap may read its stream as long as it lives: the stream closes only after
+                // SetBackgroundBitmap has made its own copy.
+                stream.Close();
             }
             return true;
         }
