@@ -20,16 +20,15 @@ namespace Picons
 
         public static bool Connect(String user, String password)
         {
-            String s = new MySqlConnectionStringBuilder { UserID = user, Password = password, Database = "picons", Server = "tool.popserver.example" }.ConnectionString;
-            conn = new MySqlConnection(s);
+            String connectionString = new MySqlConnectionStringBuilder { UserID = user, Password = password, Database = "picons", Server = "tool.popserver.example" }.ConnectionString;
+            conn = new MySqlConnection(connectionString);
             try
             {
                 conn.Open();
             }
             catch (MySqlException e)
             {
-                String qqqq = "接続に失敗しました\n" + e.Message;
-                Console.WriteLine(qqqq);
+                Console.WriteLine("接続に失敗しました\n" + e.Message);
                 return false;
             }
             Console.WriteLine("接続に成功しました");
@@ -51,8 +50,7 @@ namespace Picons
             }
             catch (MySqlException e)
             {
-                String qqqq = "データ取得に失敗しました\n" + e.Message;
-                Console.WriteLine(qqqq);
+                Console.WriteLine("データ取得に失敗しました\n" + e.Message);
                 conn.Close();
                 return false;
             }
