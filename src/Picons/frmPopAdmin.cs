@@ -254,10 +254,10 @@ namespace Picons
             {
                 Console.WriteLine("共通言語ランタイムのバージョン: {0}", Environment.Version.ToString());
             }
-            var frmPopADmin = new frmPopAdmin();
-            if (frmPopADmin.load)
+            var popAdmin = new frmPopAdmin();
+            if (popAdmin.load)
             {
-                frmPopADmin.Run();
+                popAdmin.Run();
             }
         }
 
@@ -392,11 +392,9 @@ namespace Picons
         /// </summary>
         public void urlTransition(string strUrl)
         {
-            string url = strUrl;
-
             try
             {
-                Process.Start(url);
+                Process.Start(strUrl);
             }
             catch (Win32Exception ee)
             {
