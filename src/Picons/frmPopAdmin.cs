@@ -410,14 +410,14 @@ namespace Picons
         }
 
         /// <summary>
-        /// DayOfWeek.ToString("d") gives 0 for Sunday through 6 for Saturday, which indexes a
-        /// string that starts with Sunday. For example, Wednesday gives 3, which maps to 水 and
+        /// DayOfWeek is 0 for Sunday through 6 for Saturday, which indexes a string that starts
+        /// with Sunday. For example, Wednesday gives 3, which maps to 水 and
         /// disp_flg_wed.
         /// </summary>
         public string getSqlPiconInfo()
         {
             string Wdays = "日月火水木金土";
-            string date = Wdays.Substring(int.Parse(DateTime.Now.DayOfWeek.ToString("d")), 1);
+            string dayOfWeek = Wdays.Substring((int)DateTime.Now.DayOfWeek, 1);
 
             string sql = "";
             sql += " SELECT * ";
@@ -432,7 +432,7 @@ namespace Picons
             sql += _tool_id + " ";
             sql += "                         AND display_date < now() ";
             string dayFlag = "";
-            switch (date)
+            switch (dayOfWeek)
             {
                 //曜日フラグ判定
                 case "日":
@@ -460,7 +460,7 @@ namespace Picons
             sql += dayFlag;
             sql += "                      ) ";
             sql += " AND tools_id = " + _tool_id + " " + dayFlag;
-            Console.WriteLine("今日は、" + date + "曜日です。");
+            Console.WriteLine("今日は、" + dayOfWeek + "曜日です。");
             Console.WriteLine("SQl:ポップアップウインドウ表示情報の取得 [" + sql + "]");
             return sql;
         }
