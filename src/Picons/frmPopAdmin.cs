@@ -229,7 +229,7 @@ namespace Picons
                 var backgroundImage = new Bitmap(stream);
 
                 // The close-button bitmap in PopDisp uses the same magenta key color.
-                taskbarNotifier1.SetBackgroundBitmap(backgroundImage, Color.FromArgb(255, 0, 255));
+                taskbarNotifier1.SetBackgroundBitmap(backgroundImage, Color.Magenta);
                 // A Bitmap may read its stream as long as it lives: the stream closes only after
                 // SetBackgroundBitmap has made its own copy.
                 stream.Close();
@@ -368,7 +368,7 @@ namespace Picons
             // Bitmap(Type, name) loads an embedded resource from this type's assembly, scoped to
             // its namespace.
             taskbarNotifier1.SetCloseBitmap(new Bitmap(GetType(), imagepath),
-                Color.FromArgb(255, 0, 255),
+                Color.Magenta,
                 new Point(int.Parse(ht["btn_close_x"].ToString()), int.Parse(ht["btn_close_y"].ToString())));
 
             taskbarNotifier1.TitleRectangle = new Rectangle(int.Parse(ht["title_x"].ToString()), int.Parse(ht["title_y"].ToString()),
