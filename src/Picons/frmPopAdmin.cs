@@ -152,7 +152,6 @@ namespace Picons
                 }
 
                 string linkId = dt.Rows[0]["link_id"].ToString();
-                dt.Rows[0]["affiliate_id"].ToString();
 
                 // Clear removes rows but keeps columns. The next Fill adds its own columns beside
                 // the old ones, so values are read by column name.
