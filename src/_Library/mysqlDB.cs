@@ -1,6 +1,5 @@
 namespace _Library
 {
-    using System;
     using System.Data;
     using System.Diagnostics;
     using MySql.Data.MySqlClient;
@@ -30,8 +29,6 @@ namespace _Library
         /// </summary>
         public string connector(string user, string password, string host, string db)
         {
-            string error = "";
-
             string connectDB = new MySqlConnectionStringBuilder { UserID = user, Password = password, Server = host, Database = db }.ConnectionString;
             conn = new MySqlConnection(connectDB);
 
@@ -41,10 +38,9 @@ namespace _Library
             }
             catch (MySqlException err)
             {
-                error = err.Message;
-                return error;
+                return err.Message;
             }
-            return error;
+            return "";
         }
 
         /// <summary>
